@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     {
         try
         {
-            return System.Runtime.InteropServices.NativeMemory.Alloc((nuint)size);
+            return @new(size);
         }
         catch (System.OutOfMemoryException)
         {
@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 
     internal static void free(void* memory)
     {
-        System.Runtime.InteropServices.NativeMemory.Free(memory);
+        delete(memory);
     }
 
     internal static void* @new(ulong size)
