@@ -23,28 +23,15 @@ internal partial class Module1
         byte red;
         float delta, sum;
         byte min;
-        float ratio, blueDist, greenDist, redDist, saturation, luminance;
-        double minValue, maxValue;
-        byte upper, upperGreenBlue, lower;
-        byte lowerCandidate = lowerGreenBlue;
+        float blueDist, greenDist, redDist, saturation, luminance;
         red = (byte)rgb;
-        if (red < lowerCandidate)
+        if (red < lowerGreenBlue)
         {
             min = red;
         }
         else
         {
-            byte lowerPair;
-            if (green >= blue)
-            {
-                lowerPair = blue;
-            }
-            else
-            {
-                lowerPair = green;
-            }
-            lower = lowerPair;
-            min = lower;
+            min = lowerGreenBlue;
         }
         byte higherGreenBlue;
         if (green <= blue)
@@ -55,29 +42,16 @@ internal partial class Module1
         {
             higherGreenBlue = green;
         }
-        upperGreenBlue = higherGreenBlue;
-        if (red > upperGreenBlue)
+        if (red > higherGreenBlue)
         {
             max = red;
         }
         else
         {
-            byte higherPair;
-            if (green <= blue)
-            {
-                higherPair = blue;
-            }
-            else
-            {
-                higherPair = green;
-            }
-            upper = higherPair;
-            max = upper;
+            max = higherGreenBlue;
         }
-        maxValue = max;
-        minValue = min;
-        delta = (float)(maxValue - minValue);
-        sum = (float)(minValue + maxValue);
+        delta = max - min;
+        sum = min + max;
         luminance = sum / 510f;
         saturation = 0f;
         hue = 0f;
@@ -85,20 +59,19 @@ internal partial class Module1
         // from dividing by zero.
         if (max != min)
         {
-            redDist = (float)((float)(max - red) / r(delta));
-            greenDist = (float)((float)(max - green) / r(delta));
-            blueDist = (float)((float)(max - blue) / r(delta));
+            redDist = (max - red) / delta;
+            greenDist = (max - green) / delta;
+            blueDist = (max - blue) / delta;
             // Above half luminance, saturation is taken against the distance to white (510 - sum)
             // rather than to black.
             if (luminance <= 0.5f)
             {
-                ratio = (float)((double)delta / sum);
+                saturation = delta / sum;
             }
             else
             {
-                ratio = (float)(delta / (510d - sum));
+                saturation = (float)(delta / (510d - sum));
             }
-            saturation = ratio;
             if (red == max)
             {
                 hue = (float)((blueDist + 6d - greenDist) * 60d);
@@ -119,12 +92,8 @@ internal partial class Module1
             }
         }
         // Hue maps 0-360 degrees onto 0-255, so 120 degrees becomes 85. Pure red (255,0,0) packs
-        // as hue 0, luminance 127, saturation 255.
+        // as hue 255 (360 degrees), luminance 127, saturation 255.
         return (uint)(hue * 255d / 360d) & 255 | ((uint)(luminance * 255d) & 255) << 8 | ((uint)(saturation * 255d) & 255) << 16;
-    }
-    private static double r(float value)
-    {
-        return value;
     }
     /// <summary>
     /// Returns one channel from the two HLS levels. Hue is first folded once into 0-360, which
