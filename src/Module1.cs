@@ -2,14 +2,12 @@ internal unsafe partial class Module1
 {
     internal static void DestroyLoadArchive(mcstg_helpers.CMCStgLoadArhive* self)
     {
-        mcstg_helpers.serialization.cv* archiveBase = (mcstg_helpers.serialization.cv*)self;
-        due(archiveBase);
+        due((mcstg_helpers.serialization.cv*)self);
     }
 
     internal static void DestroySaveArchive(mcstg_helpers.CMCStgSaveArhive* self)
     {
-        mcstg_helpers.serialization.cw* archiveBase = (mcstg_helpers.serialization.cw*)self;
-        dtz(archiveBase);
+        dtz((mcstg_helpers.serialization.cw*)self);
     }
 
     internal static char* GetNullName()
@@ -89,20 +87,17 @@ internal unsafe partial class Module1
 
     internal static void DestroyComObject(ATL.cr* self)
     {
-        ATL.cn* objectBase = (ATL.cn*)self;
-        dqc(objectBase);
+        dqc((ATL.cn*)self);
     }
 
     internal static void DestroyEventsImpl(ForexBoard.CFXTSymbol.CEventsImpl* self)
     {
-        connection_point_helper.cl* helperBase = (connection_point_helper.cl*)self;
-        dpa(helperBase);
+        dpa((connection_point_helper.cl*)self);
     }
 
     internal static void DestroySymbolObject(ATL.cu* self)
     {
-        ForexBoard.CFXTSymbol* symbol = (ForexBoard.CFXTSymbol*)self;
-        dpr(symbol);
+        dpr((ForexBoard.CFXTSymbol*)self);
     }
 
     [System.Security.SecurityCritical]
@@ -129,8 +124,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyModuleObject(ATL.dd* self)
     {
-        ATL.de* objectBase = (ATL.de*)self;
-        dra(objectBase);
+        dra((ATL.de*)self);
     }
 
     internal static void DestroyContainer(std.df* self)
@@ -147,8 +141,7 @@ internal unsafe partial class Module1
 
     internal static void Deallocate(std.dl* self, dh* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void ChangeVariantType(_variant_t* self, ushort vartype, _variant_t* pSrc)
@@ -160,11 +153,9 @@ internal unsafe partial class Module1
         }
         // The conversion is skipped only when it is in place and the type already matches. Any
         // failing HRESULT is raised as a COM error.
-        if ((long)self != (long)pSrc || vartype != *(ushort*)self)
+        if (self != pSrc || vartype != *(ushort*)self)
         {
-            tagVARIANT* target = (tagVARIANT*)self;
-            tagVARIANT* source = (tagVARIANT*)pSrc;
-            int hr = VariantChangeType(target, source, 0, vartype);
+            int hr = VariantChangeType((tagVARIANT*)self, (tagVARIANT*)pSrc, 0, vartype);
             if (hr < 0)
             {
                 _com_issue_error(hr);
@@ -183,7 +174,7 @@ internal unsafe partial class Module1
             // result before reading ptResult.
             return -2147024362;
         }
-        *(long*)ptResult = (long)(tLeft + tRight);
+        *ptResult = tLeft + tRight;
         return 0;
     }
 
@@ -199,26 +190,21 @@ internal unsafe partial class Module1
 
     internal static mcstg_helpers.CMCStgSaveArhive* ConstructSaveArchive(mcstg_helpers.CMCStgSaveArhive* self, cb* _storage, ca* _context)
     {
-        mcstg_helpers.serialization.cw* archiveBase = (mcstg_helpers.serialization.cw*)self;
-        dty(archiveBase, _storage, _context);
+        dty((mcstg_helpers.serialization.cw*)self, _storage, _context);
         return self;
     }
 
     internal static mcstg_helpers.CMCStgLoadArhive* ConstructLoadArchive(mcstg_helpers.CMCStgLoadArhive* self, cb* _storage, ca* _context)
     {
-        mcstg_helpers.serialization.cv* archiveBase = (mcstg_helpers.serialization.cv*)self;
-        dub(archiveBase, _storage, _context);
+        dub((mcstg_helpers.serialization.cv*)self, _storage, _context);
         return self;
     }
 
     internal static char* MoveChars(char* _First1, char* _First2, ulong _Count)
     {
-        void* destination = (void*)_First1;
-        void* source = (void*)_First2;
         // _Count counts UTF-16 characters, each of two bytes, so 10 characters move 20 bytes.
         // memmove is used because the ranges may overlap.
-        ulong byteCount = _Count * 2;
-        return (char*)memmove(destination, source, byteCount);
+        return (char*)memmove(_First1, _First2, _Count * 2);
     }
 
     internal static BugSlayerUtil.Formatter* InitFormatter(BugSlayerUtil.Formatter* self)
@@ -259,8 +245,7 @@ internal unsafe partial class Module1
 
     internal static void FreeCharBuffer(ATL.ie* self)
     {
-        void* memory = (void*)(*(long*)self);
-        free(memory);
+        free((void*)(*(long*)self));
     }
 
     internal static void AllocateCharBuffer(ATL.ie* self, ulong nBytes)
@@ -315,8 +300,7 @@ internal unsafe partial class Module1
 
     internal static void FreeByteBuffer(ATL.ij* self)
     {
-        void* memory = (void*)(*(long*)self);
-        free(memory);
+        free((void*)(*(long*)self));
     }
 
     internal static void AllocateByteBuffer(ATL.ij* self, ulong nBytes)
@@ -415,7 +399,7 @@ internal unsafe partial class Module1
 
     internal static int SetBinaryValue(ATL.CRegKey* self, char* pszValueName, void* pValue, uint nBytes)
     {
-        return RegSetValueExW(*(long*)self, pszValueName, 0u, 3u, (byte*)pValue, nBytes);
+        return RegSetValueExW(*(long*)self, pszValueName, 0u, (uint)Microsoft.Win32.RegistryValueKind.Binary, (byte*)pValue, nBytes);
     }
 
     internal static int HResultFromWin32(uint nError)
@@ -514,7 +498,7 @@ internal unsafe partial class Module1
             {
                 // The raw allocation is freed only when the constructor threw. A null allocation
                 // instead falls through to the out-of-memory error below.
-                delete((void*)memory);
+                delete(memory);
             }
         }
         if (data == null)
@@ -536,7 +520,7 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool LessUInt(std.ay* self, uint* _Left, uint* _Right)
     {
-        return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
+        return *_Left < *_Right;
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -551,8 +535,7 @@ internal unsafe partial class Module1
         {
             // A structured exception with code 0xC0000017, out of memory, is reported as
             // E_OUTOFMEMORY. Any other exception becomes E_FAIL. Success returns 0.
-            int code = ((System.Runtime.InteropServices.Marshal.GetExceptionCode() != -1073741801) ? (-2147467259) : (-2147024882));
-            result = code;
+            result = (System.Runtime.InteropServices.Marshal.GetExceptionCode() != -1073741801) ? (-2147467259) : (-2147024882);
         }
         return result;
     }
@@ -733,44 +716,37 @@ internal unsafe partial class Module1
 
     internal static void Deallocate(std.ln* self, ForexBoard.CFXTSymbolList.TSymbolInfo* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.lo* self, ForexBoard.CFXTSymbolList.StoredData* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.lq* self, int* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.mc* self, std.lw._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.mf* self, std.mg._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.mh* self, std.mi._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void DestroySymbolListObject(ATL.ml* self)
     {
-        ForexBoard.CFXTSymbolList* symbolList = (ForexBoard.CFXTSymbolList*)self;
-        eal(symbolList);
+        eal((ForexBoard.CFXTSymbolList*)self);
     }
 
     internal static std.lu._Node** NodeLink(std.lu._Node* _Pnode)
@@ -796,8 +772,7 @@ internal unsafe partial class Module1
 
     internal static _bstr_t* GetBstrValue(std.lm* _Val)
     {
-        _bstr_t* value = (_bstr_t*)_Val;
-        return value;
+        return (_bstr_t*)_Val;
     }
 
     internal static void DestroyBstrElement(std.lz* _Alval, _bstr_t* _Pdest)
@@ -812,22 +787,19 @@ internal unsafe partial class Module1
 
     internal static std.kd* IncrementIterator(std.kd* self)
     {
-        std.ll* iterator = (std.ll*)self;
-        ehz(iterator);
+        ehz((std.ll*)self);
         return self;
     }
 
     internal static std.kd* DecrementIterator(std.kd* self)
     {
-        std.ll* iterator = (std.ll*)self;
-        eia(iterator);
+        eia((std.ll*)self);
         return self;
     }
 
     internal static void Deallocate(std.mz* self, std.lu._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void ReleaseSymbolFinder(ForexBoard.SymbolFinder* self)
@@ -847,14 +819,11 @@ internal unsafe partial class Module1
 
     internal static void Deallocate(std.ne* self, std.my._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void ConstructInt(std.lq* _Alval, int* _Pdest, int* _Src)
     {
-        void* place = (void*)_Pdest;
-        int* target = _Pdest;
         bool constructed = false;
         try
         {
@@ -872,7 +841,7 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, place);
+                delete(_Pdest, _Pdest);
             }
         }
     }
@@ -963,20 +932,16 @@ internal unsafe partial class Module1
 
     internal static void Deallocate(std.oa* self, std.ob._Node* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void Deallocate(std.lz* self, _bstr_t* _Ptr, ulong count)
     {
-        void* memory = (void*)_Ptr;
-        delete(memory);
+        delete(_Ptr);
     }
 
     internal static void ConstructCallbackPointer(std.nx* _Alval, ForexBoard.IDatabaseCallback** _Pdest, ForexBoard.IDatabaseCallback** _Src)
     {
-        void* place = (void*)_Pdest;
-        ForexBoard.IDatabaseCallback** target = _Pdest;
         bool constructed = false;
         try
         {
@@ -994,15 +959,13 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, place);
+                delete(_Pdest, _Pdest);
             }
         }
     }
 
     internal static void ConstructSymbolInfo(std.lp* _Alval, ForexBoard.SymbolInfo* _Pdest, ForexBoard.SymbolInfo* _Src)
     {
-        void* place = (void*)_Pdest;
-        ForexBoard.SymbolInfo* target = _Pdest;
         bool constructed = false;
         try
         {
@@ -1020,15 +983,14 @@ internal unsafe partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, place);
+                delete(_Pdest, _Pdest);
             }
         }
     }
 
     internal static void DestroyAtlModuleObject(ATL.og* self)
     {
-        ATL.CAtlModule* module = (ATL.CAtlModule*)self;
-        eor(module);
+        eor((ATL.CAtlModule*)self);
     }
 
     internal static int CopyPathNChecked(char* _Dest, ulong _SizeInChars, char* _Source, ulong _Count)
@@ -1068,7 +1030,7 @@ internal unsafe partial class Module1
             char* next;
             do
             {
-                next = (char*)CharNextW(current);
+                next = CharNextW(current);
                 ushort character = *(ushort*)current;
                 // A backslash, forward slash or colon marks the end of a directory or drive part,
                 // so the file name begins at the character after the last one seen. CharNextW
@@ -1081,9 +1043,9 @@ internal unsafe partial class Module1
             }
             while (*(ushort*)next != 0);
         }
-        // The byte distance is halved to give a count in characters. For "C:\a\b.txt" the last
-        // separator sits at index 4, so the result is 5. A null or empty path gives 0.
-        return (uint)(((long)fileName - (long)lpszPathName) >> 1);
+        // The distance is counted in characters. For "C:\a\b.txt" the last separator sits at
+        // index 4, so the result is 5. A null or empty path gives 0.
+        return (uint)(fileName - lpszPathName);
     }
 
     internal static void DestroyAtlModule(ATL.CAtlModule* self)
@@ -1098,12 +1060,12 @@ internal unsafe partial class Module1
 
     internal static void RegisterFirstExitHandler()
     {
-        _atexit_m((delegate*<void>)(&epr));
+        _atexit_m(&epr);
     }
 
     internal static void RegisterSecondExitHandler()
     {
-        _atexit_m((delegate*<void>)(&eqa));
+        _atexit_m(&eqa);
     }
 
     internal static tagRECT* RectToTagRect(WTL.CRect* self)
