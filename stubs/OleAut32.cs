@@ -1,5 +1,7 @@
 // Replacement of oleaut32: BSTRs through .NET's Marshal, and VARIANTs of type VT_EMPTY 0, VT_I4 3,
 // VT_R8 5, VT_BSTR 8 and VT_BOOL 11 (type at 0, value at 8), changed through invariant text.
+using static System.Runtime.InteropServices.VarEnum;
+
 internal struct _GUID { }
 
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 24)]
@@ -19,12 +21,12 @@ internal unsafe partial class Module1
 
     internal static void VariantInit(tagVARIANT* pvarg)
     {
-        *(ushort*)pvarg = 0;
+        *(ushort*)pvarg = (ushort)VT_EMPTY;
     }
 
     internal static int VariantClear(tagVARIANT* pvarg)
     {
-        if (*(ushort*)pvarg == 8)
+        if (*(ushort*)pvarg == (ushort)VT_BSTR)
         {
             SysFreeString(((char**)pvarg)[1]);
         }
@@ -36,7 +38,7 @@ internal unsafe partial class Module1
     {
         VariantClear(pvargDest);
         *pvargDest = *pvargSrc;
-        if (*(ushort*)pvargDest == 8 && ((char**)pvargDest)[1] != null)
+        if (*(ushort*)pvargDest == (ushort)VT_BSTR && ((char**)pvargDest)[1] != null)
         {
             ((System.IntPtr*)pvargDest)[1] = System.Runtime.InteropServices.Marshal.StringToBSTR(BstrText(((char**)pvargSrc)[1]));
         }
@@ -45,32 +47,33 @@ internal unsafe partial class Module1
 
     internal static int VariantChangeType(tagVARIANT* pvargDest, tagVARIANT* pvarSrc, ushort wFlags, ushort vt)
     {
-        ushort from = *(ushort*)pvarSrc;
-        if (from is not (3 or 5 or 8 or 11) || vt is not (3 or 5 or 8 or 11))
+        var from = (System.Runtime.InteropServices.VarEnum)(*(ushort*)pvarSrc);
+        var to = (System.Runtime.InteropServices.VarEnum)vt;
+        if (from is not (VT_I4 or VT_R8 or VT_BSTR or VT_BOOL) || to is not (VT_I4 or VT_R8 or VT_BSTR or VT_BOOL))
         {
             return -2147352568;
         }
-        if (from == vt)
+        if (from == to)
         {
             return VariantCopy(pvargDest, pvarSrc);
         }
         void* value = (long*)pvarSrc + 1;
-        double number = from == 3 ? *(int*)value : from == 5 ? *(double*)value : *(short*)value;
-        if (from == 8 && !double.TryParse(BstrText(*(char**)value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number))
+        double number = from == VT_I4 ? *(int*)value : from == VT_R8 ? *(double*)value : *(short*)value;
+        if (from == VT_BSTR && !double.TryParse(BstrText(*(char**)value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out number))
         {
             return -2147352571;
         }
         VariantClear(pvargDest);
         value = (long*)pvargDest + 1;
-        if (vt == 3)
+        if (to == VT_I4)
         {
             *(int*)value = (int)System.Math.Round(number);
         }
-        else if (vt == 5)
+        else if (to == VT_R8)
         {
             *(double*)value = number;
         }
-        else if (vt == 8)
+        else if (to == VT_BSTR)
         {
             *(System.IntPtr*)value = System.Runtime.InteropServices.Marshal.StringToBSTR(number.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
